@@ -682,14 +682,14 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
             int origoX = 65;
             int origoY = 107;
 
-            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("arial, serif", 6, PdfSharp.Drawing.XFontStyle.Regular);
+            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont("arial, serif", 6, PdfSharp.Drawing.XFontStyleEx.Regular);
             gfx.DrawString(sender, font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(origoX, origoY + linePos, pdfPage.Width - origoX, pdfPage.Height - linePos), PdfSharp.Drawing.XStringFormats.TopLeft);
             linePos += 12;
 
             // Receiver name address
             foreach (string line in lines)
             {
-                font = new PdfSharp.Drawing.XFont("arial, serif", 8, PdfSharp.Drawing.XFontStyle.Regular);
+                font = new PdfSharp.Drawing.XFont("arial, serif", 8, PdfSharp.Drawing.XFontStyleEx.Regular);
                 gfx.DrawString(line, font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(origoX, origoY + linePos, pdfPage.Width - origoX, pdfPage.Height - linePos), PdfSharp.Drawing.XStringFormats.TopLeft);
                 linePos += 10;
             }
@@ -698,7 +698,7 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
             linePos = 700;
             foreach (string line in lines2)
             {
-                font = new PdfSharp.Drawing.XFont("arial, serif", 8, PdfSharp.Drawing.XFontStyle.Regular);
+                font = new PdfSharp.Drawing.XFont("arial, serif", 8, PdfSharp.Drawing.XFontStyleEx.Regular);
                 gfx.DrawString(line, font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect(origoX, origoY + linePos, pdfPage.Width - origoX, pdfPage.Height - linePos), PdfSharp.Drawing.XStringFormats.TopLeft);
                 linePos += 10;
             }

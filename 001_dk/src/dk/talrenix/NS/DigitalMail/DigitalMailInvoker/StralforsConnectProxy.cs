@@ -1,6 +1,3 @@
-using dk.nsi.fjernprint._1;
-using dk.nsi.fjernprint.kvittering._1;
-using dk.nsi.fjernprint.types._1;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.IO;
