@@ -1,0 +1,48 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Backend.Tests
+{
+    /// <summary>A stand-in server of stubs/ (python3), started on 127.0.0.1 for a test class.</summary>
+    public class StandIn : IDisposable
+    {
+        private readonly Process process;
+
+        public StandIn(string script, string arguments)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + Path.Combine(SiteFixture.Root, "stubs", script) + "\" " + arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            process = Process.Start(start);
+            string line = process.StandardOutput.ReadLine();
+            if (line == null || !line.StartsWith("Listening"))
+                throw new InvalidOperationException(script + " did not start: " + line);
+        }
+
+        public static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "backend-tests", Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public virtual void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+        }
+    }
+
+    public class EBoksStandIn : StandIn
+    {
+        public const string BaseUri = "http://127.0.0.1:8081/";
+        public static readonly string Folder = NewFolder();
+
+        public EBoksStandIn() : base("eboks/eboks_server.py", "8081 " + Folder)
+        {
+        }
+    }
+}
