@@ -45,4 +45,14 @@ namespace Backend.Tests
         {
         }
     }
+
+    public class NgDPStandIn : StandIn
+    {
+        public const string BaseUri = "http://127.0.0.1:8082";
+        public const string ApiKey = "test-api-key";
+
+        public NgDPStandIn() : base("ngdp/ngdp_server.py", "8082 " + ApiKey)
+        {
+        }
+    }
 }

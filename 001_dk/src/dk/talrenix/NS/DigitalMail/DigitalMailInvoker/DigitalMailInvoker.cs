@@ -9,6 +9,9 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
 {
     public class DigitalMailInvoker : IDigitalMailInvoker
     {
+        // The path separator that ends a folder path, e.g. the bulk folder of BulkStage.
+        public static readonly char SEP_CHAR = Path.DirectorySeparatorChar;
+
         public DigitalMailInvoker()
         {
         }
