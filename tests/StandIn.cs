@@ -4,14 +4,14 @@ using System.IO;
 
 namespace Backend.Tests
 {
-    /// <summary>A stand-in server of stubs/ (python3), started on 127.0.0.1 for a test class.</summary>
+    /// <summary>A stand-in server of stubs/ (Debian's python3), started on 127.0.0.1 for a test class.</summary>
     public class StandIn : IDisposable
     {
         private readonly Process process;
 
         public StandIn(string script, string arguments)
         {
-            ProcessStartInfo start = new ProcessStartInfo("python3", "\"" + Path.Combine(SiteFixture.Root, "stubs", script) + "\" " + arguments)
+            ProcessStartInfo start = new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(SiteFixture.Root, "stubs", script) + "\" " + arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -52,6 +52,18 @@ namespace Backend.Tests
         public const string ApiKey = "test-api-key";
 
         public NgDPStandIn() : base("ngdp/ngdp_server.py", "8082 " + ApiKey)
+        {
+        }
+    }
+
+    public class EfiGatewayStandIn : StandIn
+    {
+        public const string Port = "2121";
+        public const string User = "efi";
+        public const string Password = "efi-secret";
+        public static readonly string Folder = NewFolder();
+
+        public EfiGatewayStandIn() : base("efi/efi_ftp_gateway.py", Port + " " + User + " " + Password + " " + Folder)
         {
         }
     }
