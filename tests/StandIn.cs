@@ -67,4 +67,16 @@ namespace Backend.Tests
         {
         }
     }
+
+    public class OedupStandIn : StandIn
+    {
+        public const string Url = "http://127.0.0.1:8083/OdupService.asmx";
+        public const string User = "cis";
+        public const string Password = "cis-secret";
+        public static readonly string Folder = NewFolder();
+
+        public OedupStandIn() : base("oedup/oedup_server.py", "8083 " + User + " " + Password + " " + Folder)
+        {
+        }
+    }
 }

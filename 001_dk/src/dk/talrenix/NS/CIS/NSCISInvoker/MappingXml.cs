@@ -100,7 +100,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                         new XElement(ns + "Column", new XAttribute("Name", "Type"), new XAttribute("Member", "Type"), new XAttribute("DbType", "int")),
                         new XElement(ns + "Column", new XAttribute("Name", "Value"), new XAttribute("Member", "Value")),
                         new XElement(ns + "Column", new XAttribute("Name", "Relation To Table No_"), new XAttribute("Member", "RelationToTableNo"), new XAttribute("DbType", "int")),
-                        new XElement(ns + "Column", new XAttribute("Name", "Relation To Field No_"), new XAttribute("Member", "RelationToFieldNo "), new XAttribute("DbType", "int")),
+                        new XElement(ns + "Column", new XAttribute("Name", "Relation To Field No_"), new XAttribute("Member", "RelationToFieldNo"), new XAttribute("DbType", "int")),
                         new XElement(ns + "Column", new XAttribute("Name", "SQL Field Name"), new XAttribute("Member", "SQLFieldName")),
                         new XElement(ns + "Column", new XAttribute("Name", "SQL Relation To Field Name"), new XAttribute("Member", "SQLRelationToFieldName"))))));
             

@@ -1,8 +1,3 @@
-using NST.Biztalk.DataAccess;
-using dk.talrenix.NS.CIS.NSCISInvoker.Oedup_spec_CISstatement;
-using NST.Biztalk.Framework;
-using dk.talrenix.NS.CIS.entities;
-
 namespace dk.talrenix.NS.CIS.NSCISInvoker
 {
     /// <summary>
