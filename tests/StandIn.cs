@@ -79,4 +79,13 @@ namespace Backend.Tests
         {
         }
     }
+
+    public class TsioStandIn : StandIn
+    {
+        public static readonly string Folder = NewFolder();
+
+        public TsioStandIn() : base("tsio/tsio_server.py", "8084 " + Folder)
+        {
+        }
+    }
 }
