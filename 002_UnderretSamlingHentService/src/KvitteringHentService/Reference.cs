@@ -179,7 +179,7 @@ namespace KvitteringHentService {
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "urn:oio:skat:efi:ws:1.0.1")]
-	public class MFAktionStruktur : MFAktionStrukturType
+	public class MFAktionStruktur : FordringIndberetService.MFAktionStrukturType
 	{
 	}
 }
