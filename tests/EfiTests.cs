@@ -15,6 +15,7 @@ namespace Backend.Tests
     public class EfiTests : IClassFixture<EfiGatewayStandIn>
     {
         private static readonly XNamespace Ws = "urn:oio:skat:efi:ws:1.0.1";
+        private const string Certificate = "01AB23CD45EF";
         private readonly IEFISendController sendController;
         private readonly IEFINAVController2 navController;
         private readonly string local = StandIn.NewFolder();
@@ -34,14 +35,14 @@ namespace Backend.Tests
                 + "</ws:FordringAktionSamling></ws:MFFordringIndberet_I>";
         }
 
-        private XElement Send(string fileName, string document, string password)
+        private XElement Send(string fileName, string document, string password, string certificate = Certificate)
         {
-            return sendController.SendMFFordringOpret(fileName, "127.0.0.1", EfiGatewayStandIn.Port, "", "UID-1", document, "indbakke", local, false, EfiGatewayStandIn.User, password);
+            return sendController.SendMFFordringOpret(fileName, "127.0.0.1", EfiGatewayStandIn.Port, certificate, "UID-1", document, "indbakke", local, false, EfiGatewayStandIn.User, password);
         }
 
         private string Status(string fileName, string statusNo)
         {
-            return sendController.GetMFFordringOpretStatus(fileName, "127.0.0.1", EfiGatewayStandIn.Port, "", "UID-1", statusNo, "indbakke", local, false, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
+            return sendController.GetMFFordringOpretStatus(fileName, "127.0.0.1", EfiGatewayStandIn.Port, Certificate, "UID-1", statusNo, "indbakke", local, false, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
         }
 
         [Fact]
@@ -53,6 +54,10 @@ namespace Backend.Tests
             XElement notXml = Send("send-2.xml", "ikke xml", EfiGatewayStandIn.Password);
             Assert.Equal("ErrorEFISendController", notXml.Name.LocalName);
             Assert.False(File.Exists(EfiGatewayStandIn.Folder + "indbakke/send-2.xml"));
+
+            XElement unknownCertificate = Send("send-3.xml", Claim("T-1", "REF-1"), EfiGatewayStandIn.Password, "FFFF");
+            Assert.Equal("Certificate with serialno. 'FFFF' not found", unknownCertificate.Value);
+            Assert.False(File.Exists(EfiGatewayStandIn.Folder + "indbakke/send-3.xml"));
         }
 
         [Fact]
@@ -71,12 +76,12 @@ namespace Backend.Tests
         public void EFINAVControllerSendsAndReadsStatusThroughTheSendController()
         {
             string document64 = Convert.ToBase64String(Encoding.UTF8.GetBytes(Claim("T-3", "REF-9")));
-            XElement sent = navController.SendMFFordringOpret("KR-1", SiteFixture.BaseUrl + "EFISendController.svc", "nav-1.xml", "127.0.0.1", EfiGatewayStandIn.Port, "", "UID-1",
+            XElement sent = navController.SendMFFordringOpret("KR-1", SiteFixture.BaseUrl + "EFISendController.svc", "nav-1.xml", "127.0.0.1", EfiGatewayStandIn.Port, Certificate, "UID-1",
                 document64, "", "", "EFI", "B1", "indbakke", local, true, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
             Assert.Equal("ResultEFISendController", sent.Name.LocalName);
             Assert.True(File.Exists(local + "Request/MFFordringIndberet_I_T-3.xml"));
 
-            XElement status = navController.GetMFFordringOpretStatus("KR-1", SiteFixture.BaseUrl + "EFISendController.svc", "nav-1.xml", "127.0.0.1", EfiGatewayStandIn.Port, "", "UID-1",
+            XElement status = navController.GetMFFordringOpretStatus("KR-1", SiteFixture.BaseUrl + "EFISendController.svc", "nav-1.xml", "127.0.0.1", EfiGatewayStandIn.Port, Certificate, "UID-1",
                 "", "", "", "EFI", "B1", "2", "indbakke", local, false, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
             Assert.Equal("REF-9", status.Descendants(XName.Get("FordringFordringHaverReference", "urn:oio:skat:efi:1.0.0")).Single().Value);
         }
@@ -84,11 +89,11 @@ namespace Backend.Tests
         [Fact]
         public void HandlerRefusedUploadThrowsAndMissingStatusEndsAfterTheInterval()
         {
-            Handler refused = new Handler("127.0.0.1", EfiGatewayStandIn.Port, "", "UID-1", local, false, EfiGatewayStandIn.User, "wrong");
+            Handler refused = new Handler("127.0.0.1", EfiGatewayStandIn.Port, Certificate, "UID-1", local, false, EfiGatewayStandIn.User, "wrong");
             WebException error = Assert.Throws<WebException>(() => refused.UploadToEFI("indbakke", Claim("T-4", "REF-1"), "refused.xml"));
             Assert.Contains("530", error.Message);
 
-            Handler handler = new Handler("127.0.0.1", EfiGatewayStandIn.Port, "", "UID-1", local, false, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
+            Handler handler = new Handler("127.0.0.1", EfiGatewayStandIn.Port, Certificate, "UID-1", local, false, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
             DateTime start = DateTime.Now;
             Assert.False(handler.GetStatus123("indbakke", "never-uploaded.xml", "1", 2));
             Assert.InRange((DateTime.Now - start).TotalSeconds, 2, 10);

@@ -1,7 +1,11 @@
 #!/usr/bin/python3
-"""Stand-in for the EFI FTP gateway that EFISendController uploads claims to (python3-pyftpdlib).
+"""Stand-in for the EFI FTP gateway that EFISendController uploads claims to (python3-pyftpdlib, python3-openssl).
 
-Usage: efi_ftp_gateway.py [port] [user] [password] [folder]   (127.0.0.1, default 2121 efi efi-secret, a temp folder)
+Usage: efi_ftp_gateway.py [port] [user] [password] [folder] [certificate]
+  (127.0.0.1, default 2121 efi efi-secret, a temp folder, /etc/ssl/efi-gateway/server.pem made by .ci/setup)
+
+FTP over explicit TLS only, for the control and the data connections; a session without a client
+certificate is refused, and the subject of the one presented is logged at login.
 
 For each uploaded file "name" it writes, beside it, the status files that the Handler fetches:
   name_status0.xml  received
@@ -13,7 +17,8 @@ For each uploaded file "name" it writes, beside it, the status files that the Ha
 import itertools, os, sys, tempfile
 import xml.etree.ElementTree as ET
 from pyftpdlib.authorizers import DummyAuthorizer
-from pyftpdlib.handlers import FTPHandler
+from OpenSSL import SSL
+from pyftpdlib.handlers import TLS_FTPHandler
 from pyftpdlib.servers import FTPServer
 
 WS = "urn:oio:skat:efi:ws:1.0.1"
@@ -78,7 +83,14 @@ def statuses(name, data):
     return [status0, status1, element("Status2", *taken), element("Status3", *done), element("Status4", *failed)]
 
 
-class GatewayHandler(FTPHandler):
+class GatewayHandler(TLS_FTPHandler):
+    tls_control_required = True
+    tls_data_required = True
+
+    def on_login(self, username):
+        subject = self.socket.get_peer_certificate().get_subject()
+        print(f"{username} logged in with the client certificate CN={subject.CN}", flush=True)
+
     def on_file_received(self, path):
         folder, name = os.path.split(path)
         if "_status" in name:
@@ -94,11 +106,18 @@ if __name__ == "__main__":
     user = sys.argv[2] if len(sys.argv) > 2 else "efi"
     password = sys.argv[3] if len(sys.argv) > 3 else "efi-secret"
     folder = sys.argv[4] if len(sys.argv) > 4 else tempfile.mkdtemp(prefix="efi-gateway-")
+    certificate = sys.argv[5] if len(sys.argv) > 5 else "/etc/ssl/efi-gateway/server.pem"
     os.makedirs(os.path.join(folder, "indbakke"), exist_ok=True)
+    context = SSL.Context(SSL.TLS_SERVER_METHOD)
+    context.use_certificate_chain_file(certificate)
+    context.use_privatekey_file(certificate)
+    # any client certificate is taken (the test certificates are self-signed); none is refused
+    context.set_verify(SSL.VERIFY_PEER | SSL.VERIFY_FAIL_IF_NO_PEER_CERT, lambda connection, x509, error, depth, ok: True)
+    GatewayHandler.ssl_context = context
     authorizer = DummyAuthorizer()
     authorizer.add_user(user, password, folder, perm="elradfmw")
     GatewayHandler.authorizer = authorizer
     GatewayHandler.passive_ports = range(60000, 60100)
     server = FTPServer(("127.0.0.1", port), GatewayHandler)
-    print(f"Listening at ftp://127.0.0.1:{port}/ (folder {folder})", flush=True)
+    print(f"Listening at ftp://127.0.0.1:{port}/ (explicit TLS, folder {folder})", flush=True)
     server.serve_forever()

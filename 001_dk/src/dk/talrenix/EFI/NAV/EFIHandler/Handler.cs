@@ -13,7 +13,7 @@ namespace dk.talrenix.EFI.NAV.EFIHandler
     /// An uploaded file "name" is answered in the same FTP folder by the status files
     /// "name_status0.xml" (received), "name_status1.xml" (checked), "name_status2.xml" (the actions
     /// taken in), "name_status3.xml" and "name_status4.xml" (the actions done, and the errors).
-    /// FTP runs over TLS, presenting the client certificate, when a certificate serial number is given.
+    /// FTP runs over explicit TLS, presenting the client certificate found by its serial number.
     /// </summary>
     public class Handler
     {
@@ -135,11 +135,8 @@ namespace dk.talrenix.EFI.NAV.EFIHandler
             request.UseBinary = true;
             request.UsePassive = true;
             request.KeepAlive = false;
-            if (!string.IsNullOrEmpty(g_CertificatSerialNo))
-            {
-                request.EnableSsl = true;
-                request.ClientCertificates.Add(GetCertificate());
-            }
+            request.EnableSsl = true;
+            request.ClientCertificates.Add(GetCertificate());
             return request;
         }
 
