@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using dk.galdeno.NS.PSRM.PSRMInvoker;
@@ -134,6 +136,58 @@ namespace Backend.Tests
             Assert.NotNull(underret.Element(ws + "FordringHaverSamling"));
             Assert.Equal("10", underret.Element(ws + "UnderretNummerFra").Element(efi + "ModtagFordringUnderretningIdentifikator").Value);
             Assert.Equal("20", underret.Element(ws + "UnderretNummerTil").Element(efi + "ModtagFordringUnderretningIdentifikator").Value);
+        }
+
+        /// <summary>
+        /// The answer as the client reads it: the body of a reply with the XmlSerializer of its message
+        /// type's body member, then packed by PSRMInvoker.PackResponse.
+        /// </summary>
+        private static XElement ReadAndPack(Type messageType, string reply)
+        {
+            FieldInfo member = messageType.GetFields().Single();
+            XmlRootAttribute root = new XmlRootAttribute(member.Name) { Namespace = member.GetCustomAttribute<MessageBodyMemberAttribute>().Namespace };
+            object answer = new XmlSerializer(member.FieldType, root).Deserialize(new StringReader(reply));
+            MethodInfo pack = typeof(PSRMInvoker).GetMethod("PackResponse", BindingFlags.NonPublic | BindingFlags.Instance);
+            XElement result = (XElement)pack.Invoke(new PSRMInvoker(), new object[] { null, answer, new Trace() });
+            return result.Element("Response").Elements().Single();
+        }
+
+        [Fact]
+        public void SkatsAnswersReachTheResponse()
+        {
+            XNamespace ws = "urn:oio:skat:efi:ws:1.0.1", efi = "urn:oio:skat:efi:1.0.0", header = "http://rep.oio.dk/skat.dk/basis/kontekst/xml/schemas/2006/09/01/";
+            string namespaces = " xmlns:ws=\"" + ws + "\" xmlns:efi=\"" + efi + "\" xmlns:ho=\"" + header + "\">";
+            string answerHeader = "<ho:HovedOplysningerSvar><ho:TransaktionIdentifikator>T-7</ho:TransaktionIdentifikator></ho:HovedOplysningerSvar>";
+            string action = "<efi:FordringFordringHaverReference>KOM-{0}</efi:FordringFordringHaverReference><efi:ModtagFordringAktionIdentifikator>{0}</efi:ModtagFordringAktionIdentifikator>"
+                + "<efi:ModtagFordringAktionKode>Opret</efi:ModtagFordringAktionKode><efi:ModtagFordringAktionStatusKode>{1}</efi:ModtagFordringAktionStatusKode>"
+                + "<efi:ModtagFordringAktionStatusAendretDato>2026-12-13T10:00:00</efi:ModtagFordringAktionStatusAendretDato>";
+
+            XElement kvittering = ReadAndPack(typeof(KvitteringHentService.getMFKvitteringHentResponse), "<ws:MFKvitteringHent_O" + namespaces + answerHeader
+                + "<ws:KvitteringUdfoertAktionValg><ws:OpretAendrKvitteringStruktur><ws:MFAktionStruktur><efi:FordringInddrivelseFordringIdentifikator>700001</efi:FordringInddrivelseFordringIdentifikator>"
+                + "</ws:MFAktionStruktur></ws:OpretAendrKvitteringStruktur></ws:KvitteringUdfoertAktionValg>"
+                + "<ws:KvitteringUdfoertAktionValg><ws:TilbagekaldFordringKvitteringStruktur><efi:FordringInddrivelseFordringIdentifikator>700002</efi:FordringInddrivelseFordringIdentifikator>"
+                + "</ws:TilbagekaldFordringKvitteringStruktur></ws:KvitteringUdfoertAktionValg></ws:MFKvitteringHent_O>");
+            Assert.Equal("T-7", kvittering.Element(header + "HovedOplysningerSvar").Value);
+            Assert.Equal(new[] { "OpretAendrKvitteringStruktur:700001", "TilbagekaldFordringKvitteringStruktur:700002" },
+                kvittering.Elements(ws + "KvitteringUdfoertAktionValg").Select(valg => valg.Elements().Single()).Select(item => item.Name.LocalName + ":" + item.Value));
+
+            XElement indberet = ReadAndPack(typeof(FordringIndberetService.getMFFordringIndberetResponse), "<ws:MFFordringIndberet_O" + namespaces + answerHeader
+                + "<ws:MFAktionStruktur>" + string.Format(action, 1, "MODTAGET") + "</ws:MFAktionStruktur>"
+                + "<ws:MFAktionStruktur>" + string.Format(action, 2, "AFVIST") + "<ws:AfvistAarsagSamling><ws:MFAktionAfvistStruktur>"
+                + "<efi:ModtagFordringAktionAfvistIdentifikator>101</efi:ModtagFordringAktionAfvistIdentifikator><efi:ModtagFordringAktionAfvistTekst>Hovedstol mangler</efi:ModtagFordringAktionAfvistTekst>"
+                + "</ws:MFAktionAfvistStruktur></ws:AfvistAarsagSamling></ws:MFAktionStruktur></ws:MFFordringIndberet_O>");
+            Assert.Equal("T-7", indberet.Element(header + "HovedOplysningerSvar").Value);
+            Assert.Equal(new[] { "KOM-1 MODTAGET", "KOM-2 AFVIST" }, indberet.Elements(ws + "MFAktionStruktur")
+                .Select(aktion => aktion.Element(efi + "FordringFordringHaverReference").Value + " " + aktion.Element(efi + "ModtagFordringAktionStatusKode").Value));
+            Assert.Equal("Hovedstol mangler", indberet.Descendants(efi + "ModtagFordringAktionAfvistTekst").Single().Value);
+
+            XElement underret = ReadAndPack(typeof(UnderretSamlingHentService.getMFUnderretSamlingHentResponse), "<ws:MFUnderretSamlingHent_O" + namespaces + answerHeader
+                + "<ws:MFUnderretNyTransportAdministratorStruktur><efi:FordringFordringArtKode>MODR</efi:FordringFordringArtKode><efi:FordringTypeKode>PSRESTS</efi:FordringTypeKode>"
+                + "<efi:FordringInddrivelseFordringIdentifikator>700003</efi:FordringInddrivelseFordringIdentifikator></ws:MFUnderretNyTransportAdministratorStruktur></ws:MFUnderretSamlingHent_O>");
+            Assert.Equal("T-7", underret.Element(header + "HovedOplysningerSvar").Value);
+            XElement transport = underret.Element(ws + "MFUnderretNyTransportAdministratorStruktur");
+            Assert.Equal(new[] { "MODR", "PSRESTS", "700003" }, new[] { "FordringFordringArtKode", "FordringTypeKode", "FordringInddrivelseFordringIdentifikator" }
+                .Select(name => transport.Element(efi + name).Value));
         }
     }
 }

@@ -1,5 +1,6 @@
 // Types of the service that the proxies and PSRMInvoker use, written in the generated style with the
 // members the code uses. An enum that no code or payload sets has one value, as XmlSerializer needs one.
+// A response type keeps the part of the answer that the repository does not describe as XML (Any).
 namespace FordringIndberetService {
     
     /// <remarks/>
@@ -127,6 +128,34 @@ namespace FordringIndberetService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oio:skat:efi:ws:1.0.1")]
     public class MFFordringIndberet_OType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private MFAktionStrukturType[] mFAktionStrukturField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+                this.RaisePropertyChanged("Any");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("MFAktionStruktur")]
+        public MFAktionStrukturType[] MFAktionStruktur {
+            get {
+                return this.mFAktionStrukturField;
+            }
+            set {
+                this.mFAktionStrukturField = value;
+                this.RaisePropertyChanged("MFAktionStruktur");
+            }
+        }
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
@@ -265,7 +294,13 @@ namespace FordringIndberetService {
     public enum ModtagFordringAktionStatusKodeType {
         
         /// <remarks/>
-        Ukendt,
+        MODTAGET,
+        
+        /// <remarks/>
+        UDFOERT,
+        
+        /// <remarks/>
+        AFVIST,
     }
     
 }

@@ -1,5 +1,6 @@
 // Types of the service that the proxies and PSRMInvoker use, written in the generated style with the
 // members the code uses. An enum that no code or payload sets has one value, as XmlSerializer needs one.
+// A response type keeps the part of the answer that the repository does not describe as XML (Any).
 namespace UnderretSamlingHentService {
     
     /// <remarks/>
@@ -41,6 +42,42 @@ namespace UnderretSamlingHentService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oio:skat:efi:ws:1.0.1")]
     public class MFUnderretSamlingHent_OType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private System.Xml.XmlElement[] anyField;
+        
+        private object[] itemsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
+        public System.Xml.XmlElement[] Any {
+            get {
+                return this.anyField;
+            }
+            set {
+                this.anyField = value;
+                this.RaisePropertyChanged("Any");
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretAfregnStruktur", typeof(MFUnderretAfregnStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretAfskrivStruktur", typeof(MFUnderretAfskrivStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretAllokeringStruktur", typeof(MFUnderretAllokeringStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretDetaljeretRenteTilskrivningStruktur", typeof(MFUnderretDetaljeretRenteTilskrivningStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretModregningStruktur", typeof(MFUnderretModregningStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretNyFordringHaverStruktur", typeof(MFUnderretNyFordringHaverStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretNyTransportAdministratorStruktur", typeof(MFUnderretNyTransportAdministratorStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretRenteTilskrivningStruktur", typeof(MFUnderretRenteTilskrivningStrukturType))]
+        [System.Xml.Serialization.XmlElementAttribute("MFUnderretTilbagesendReturnerStruktur", typeof(MFUnderretTilbagesendReturnerStrukturType))]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+                this.RaisePropertyChanged("Items");
+            }
+        }
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
@@ -273,7 +310,10 @@ namespace UnderretSamlingHentService {
     public enum FordringFordringArtKodeType {
         
         /// <remarks/>
-        Ukendt,
+        INDR,
+        
+        /// <remarks/>
+        MODR,
     }
     
     /// <remarks/>
