@@ -88,6 +88,9 @@ namespace Backend.Tests
             XDocument sent = XDocument.Load(EBoksStandIn.Folder + "S100_send-1.xml");
             Assert.StartsWith("JVBERi", sent.Root.Element(Dkal + "MeddelelseIndholdData").Value);
             Assert.Equal(new[] { "faktura.pdf" }, sent.Descendants(Dkal + "VedhaeftningNavn").Select(name => name.Value));
+
+            Assert.Equal("OK", Send("send-3", payload, "C:/bilag/vilkaar.pdf", pdf, "", "").Element("Status").Value);
+            Assert.True(File.Exists(archive + "send-3_vilkaar.pdf"));
         }
 
         [Fact]
@@ -110,6 +113,9 @@ namespace Backend.Tests
 
             XElement unknown = service.KanalValgHent(Certificate, "S100", EBoksStandIn.BaseUri, "9999999999", "CPR", "MAT-BREV");
             Assert.StartsWith("1020 - ", unknown.Element("KanalValg").Value);
+
+            XElement wrongPath = service.KanalValgHent(Certificate, "S100", EBoksStandIn.BaseUri + "ukendt/", "0101701234", "CPR", "MAT-BREV");
+            Assert.StartsWith("The remote server returned an error: (404) Not Found. :::: <Fejl", wrongPath.Element("KanalValg").Value);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -58,6 +59,18 @@ namespace Backend.Tests
             XElement unknownCertificate = Send("send-3.xml", Claim("T-1", "REF-1"), EfiGatewayStandIn.Password, "FFFF");
             Assert.Equal("Certificate with serialno. 'FFFF' not found", unknownCertificate.Value);
             Assert.False(File.Exists(EfiGatewayStandIn.Folder + "indbakke/send-3.xml"));
+
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");  // short dates with '/'
+            try
+            {
+                XElement sent = new EFISendController().SendMFFordringOpret("send-4.xml", "127.0.0.1", EfiGatewayStandIn.Port, Certificate, "UID-1", Claim("T-1", "REF-1"), "indbakke", local, true, EfiGatewayStandIn.User, EfiGatewayStandIn.Password);
+                Assert.Equal("OK", sent.Value);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

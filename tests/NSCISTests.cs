@@ -71,6 +71,8 @@ namespace Backend.Tests
         public void NavFilterStringTranslatesFilterExpressions()
         {
             Assert.Equal(" P.[Posting Date] BETWEEN 'A' AND 'B'", Sql("A..B"));
+            Assert.Equal(" P.[Posting Date] >= 'A' OR  P.[Posting Date] <= 'B'", Sql("A..|..B"));
+            Assert.Equal(" P.[Posting Date] LIKE 'ab%'", Sql("@ab*"));
             Assert.Equal(" P.[Posting Date] < '5'", Sql("<5"));
             Assert.Equal(" P.[Posting Date] <> 'X'", Sql("<>X"));
             Assert.Equal(" P.[Posting Date] LIKE 'Ab%_'", Sql("Ab*?"));

@@ -37,16 +37,21 @@ public class BulkCompress
         // never picked up as a payload.
         string[] stagedPayloads = System.IO.Directory.GetFiles(folderToCompress, "*.xml");
         trace.Add("Compressing staged payloads for sender at: " + folderToCompress + " = " + stagedPayloads.Length);
-        foreach (string payloadFilePath in stagedPayloads)
+        try
         {
-            WriteTarEntry(container, DeserializeXmlPayloadToMeMoMessage(payloadFilePath));
+            foreach (string payloadFilePath in stagedPayloads)
+            {
+                WriteTarEntry(container, DeserializeXmlPayloadToMeMoMessage(payloadFilePath));
+            }
         }
-
-        trace.Add("Disposing streams and saving to memorystream");
-        // The container and file stream must both be disposed before the file is read back, or the
-        // bytes on disk may be incomplete.
-        container.Dispose();
-        memoFile.Dispose();
+        finally
+        {
+            trace.Add("Disposing streams and saving to memorystream");
+            // The container and file stream must both be disposed before the file is read back, or
+            // the bytes on disk may be incomplete; a payload that fails to load releases them too.
+            container.Dispose();
+            memoFile.Dispose();
+        }
 
         // The whole file is read into memory, so the temporary file can be deleted afterwards
         // without affecting the returned stream.

@@ -119,7 +119,7 @@ public class NgDPProxy
                 // The MIME type comes from the extension, e.g. "pdf" becomes ".pdf", which maps to
                 // application/pdf.
                 xFile.Add(new XElement(memoUrn3 + "encodingFormat", MimeMapping.GetMimeMapping(string.Format(".{0}", memoExtension))));
-                xFile.Add(new XElement(memoUrn3 + "filename", memoLabel));
+                xFile.Add(new XElement(memoUrn3 + "filename", memoLabel + "." + memoExtension));
                 xFile.Add(new XElement(memoUrn3 + "language", "da"));
                 // _attachment[1] is placed as the content unchanged, so it must already be
                 // Base64-encoded.

@@ -188,7 +188,6 @@ namespace talrenix.dk.Transportlag.TSNavisionService
             TSControllerObj = null;
 
             docAll = null;
-            docAllLogging = null;
             System.ServiceModel.Channels.Message replyMessage = null;
             try
             {
@@ -211,6 +210,8 @@ namespace talrenix.dk.Transportlag.TSNavisionService
                 System.ServiceModel.Channels.MessageFault mf = System.ServiceModel.Channels.MessageFault.CreateFault(fc, "Exception: " + exc.Message);
                 replyMessage = System.ServiceModel.Channels.Message.CreateMessage(System.ServiceModel.Channels.MessageVersion.Soap12WSAddressing10, mf, "*TSNavisionService Fault*");
             }
+            // Released only here, since the error log of the reply above writes it.
+            docAllLogging = null;
             return replyMessage;
         }
 

@@ -224,9 +224,8 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     renteValgStruktur.RenteSatsKode = renteSatsKode;
 			     if(!renteSats.Equals(""))
 				{
-				// The rate is parsed as written using the current culture, without the
-				// dot-to-comma replacement applied to amounts.
-				renteValgStruktur.RenteSats = decimal.Parse(renteSats);
+				// The rate gets the same dot-to-comma replacement as the amounts below.
+				renteValgStruktur.RenteSats = decimal.Parse(renteSats.Replace('.', ','));
 				renteValgStruktur.RenteSatsSpecified = true;
 				}
 			     else
@@ -318,11 +317,10 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 
 			     trace.Add("HOVEDFORDRING HÆFTELSE KUNDESTRUKTUR");
 			     mfHaeftelseStruktur.MFKundeStruktur = new FordringIndberetService.MFKundeStrukturType();
-			     // The customer choice is taken from the first child of Valg. Its element name
-			     // must carry a namespace prefix, because the part after ':' is parsed as the
-			     // ItemChoiceType. An unprefixed name makes the index [1] throw.
+			     // The customer choice is taken from the first child of Valg. Its local name,
+			     // with or without a namespace prefix, is parsed as the ItemChoiceType.
 			     XmlNode xnValg = xnHaeftelseStruktur.SelectSingleNode(@".//urn:MFHaeftelseStruktur//urn:MFKundeStruktur//urn:Valg", ns).FirstChild;
-			     string itemElementName = xnValg.Name.Split(new char[] { ':' })[1];
+			     string itemElementName = xnValg.LocalName;
 
 			     mfHaeftelseStruktur.MFKundeStruktur.Valg = new FordringIndberetService.MFKundeStrukturTypeValg();
 			     mfHaeftelseStruktur.MFKundeStruktur.Valg.ItemElementName = (FordringIndberetService.ItemChoiceType)Enum.Parse(typeof(FordringIndberetService.ItemChoiceType), itemElementName);
@@ -388,11 +386,10 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 				}
 
 			     string HaeftelseUnderBobehandling = GetNodeInnerText(xnHaeftelseStruktur, @".//urn1:HaeftelseUnderBobehandling", ns);
-			     // Any non-empty text marks the liability as under estate administration. The
-			     // value itself is not read, so "false" also sets it to true.
+			     // Any non-empty text is read as an xs:boolean ("true", "false", "1", "0") and sent.
 			     if(!HaeftelseUnderBobehandling.Equals(""))
 				{
-				mfHaeftelseStruktur.HaeftelseUnderBobehandling = true;
+				mfHaeftelseStruktur.HaeftelseUnderBobehandling = XmlConvert.ToBoolean(HaeftelseUnderBobehandling);
 				mfHaeftelseStruktur.HaeftelseUnderBobehandlingSpecified = true;
 				}
 
@@ -464,7 +461,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     renteValgStruktur.RenteSatsKode = renteSatsKode;
 			     if(!renteSats.Equals(""))
 				{
-				renteValgStruktur.RenteSats = decimal.Parse(renteSats);
+				renteValgStruktur.RenteSats = decimal.Parse(renteSats.Replace('.', ','));
 				renteValgStruktur.RenteSatsSpecified = true;
 				}
 			     else
@@ -546,7 +543,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     trace.Add("UNDERFORDRING HÆFTELSE KUNDESTRUKTUR");
 			     hs.MFKundeStruktur = new FordringIndberetService.MFKundeStrukturType();
 			     XmlNode valg2 = xnHaeftelseStruktur.SelectSingleNode(@".//urn:MFHaeftelseStruktur//urn:MFKundeStruktur//urn:Valg", ns).FirstChild;
-			     string itemElementName2 = valg2.Name.Split(new char[] { ':' })[1];
+			     string itemElementName2 = valg2.LocalName;
 
 			     hs.MFKundeStruktur.Valg = new FordringIndberetService.MFKundeStrukturTypeValg();
 			     hs.MFKundeStruktur.Valg.ItemElementName = (FordringIndberetService.ItemChoiceType)Enum.Parse(typeof(FordringIndberetService.ItemChoiceType), itemElementName2);
@@ -613,7 +610,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     string HaeftelseUnderBobehandling = GetNodeInnerText(xnHaeftelseStruktur, @".//urn1:HaeftelseUnderBobehandling", ns);
 			     if(!HaeftelseUnderBobehandling.Equals(""))
 				{
-				hs.HaeftelseUnderBobehandling = true;
+				hs.HaeftelseUnderBobehandling = XmlConvert.ToBoolean(HaeftelseUnderBobehandling);
 				hs.HaeftelseUnderBobehandlingSpecified = true;
 				}
 
@@ -688,7 +685,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     renteValgStruktur.RenteSatsKode = renteSatsKode;
 			     if(!renteSats.Equals(""))
 				{
-				renteValgStruktur.RenteSats = decimal.Parse(renteSats);
+				renteValgStruktur.RenteSats = decimal.Parse(renteSats.Replace('.', ','));
 				renteValgStruktur.RenteSatsSpecified = true;
 				}
 			     else
@@ -762,7 +759,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     trace.Add("HOVEDFORDRING HÆFTELSE KUNDESTRUKTUR");
 			     mfHaeftelseStruktur.MFKundeStruktur = new FordringIndberetService.MFKundeStrukturType();
 			     XmlNode xnValg = xnHaeftelseStruktur.SelectSingleNode(@".//urn:MFHaeftelseStruktur//urn:MFKundeStruktur//urn:Valg", ns).FirstChild;
-			     string itemElementName = xnValg.Name.Split(new char[] { ':' })[1];
+			     string itemElementName = xnValg.LocalName;
 
 			     mfHaeftelseStruktur.MFKundeStruktur.Valg = new FordringIndberetService.MFKundeStrukturTypeValg();
 			     mfHaeftelseStruktur.MFKundeStruktur.Valg.ItemElementName = (FordringIndberetService.ItemChoiceType)Enum.Parse(typeof(FordringIndberetService.ItemChoiceType), itemElementName);
@@ -828,7 +825,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     string HaeftelseUnderBobehandling = GetNodeInnerText(xnHaeftelseStruktur, @".//urn1:HaeftelseUnderBobehandling", ns);
 			     if(!HaeftelseUnderBobehandling.Equals(""))
 				{
-				mfHaeftelseStruktur.HaeftelseUnderBobehandling = true;
+				mfHaeftelseStruktur.HaeftelseUnderBobehandling = XmlConvert.ToBoolean(HaeftelseUnderBobehandling);
 				mfHaeftelseStruktur.HaeftelseUnderBobehandlingSpecified = true;
 				}
 
@@ -898,7 +895,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     renteValgStruktur.RenteSatsKode = renteSatsKode;
 			     if(!renteSats.Equals(""))
 				{
-				renteValgStruktur.RenteSats = decimal.Parse(renteSats);
+				renteValgStruktur.RenteSats = decimal.Parse(renteSats.Replace('.', ','));
 				renteValgStruktur.RenteSatsSpecified = true;
 				}
 			     else
@@ -972,7 +969,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     trace.Add("UNDERFORDRING HÆFTELSE KUNDESTRUKTUR");
 			     hs.MFKundeStruktur = new FordringIndberetService.MFKundeStrukturType();
 			     XmlNode valg2 = xnHaeftelseStruktur.SelectSingleNode(@".//urn:MFHaeftelseStruktur//urn:MFKundeStruktur//urn:Valg", ns).FirstChild;
-			     string itemElementName2 = valg2.Name.Split(new char[] { ':' })[1];
+			     string itemElementName2 = valg2.LocalName;
 
 			     hs.MFKundeStruktur.Valg = new FordringIndberetService.MFKundeStrukturTypeValg();
 			     hs.MFKundeStruktur.Valg.ItemElementName = (FordringIndberetService.ItemChoiceType)Enum.Parse(typeof(FordringIndberetService.ItemChoiceType), itemElementName2);
@@ -1039,7 +1036,7 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 			     string HaeftelseUnderBobehandling = GetNodeInnerText(xnHaeftelseStruktur, @".//urn1:HaeftelseUnderBobehandling", ns);
 			     if(!HaeftelseUnderBobehandling.Equals(""))
 				{
-				hs.HaeftelseUnderBobehandling = true;
+				hs.HaeftelseUnderBobehandling = XmlConvert.ToBoolean(HaeftelseUnderBobehandling);
 				hs.HaeftelseUnderBobehandlingSpecified = true;
 				}
 
@@ -1248,6 +1245,13 @@ namespace dk.galdeno.NS.PSRM.PSRMInvoker
 
 	   int easterDay = 0;
 	   int easterMonth = 0;
+
+	   // Gauss's two exceptions: 26 April becomes 19 April, and 25 April becomes 18 April
+	   // (e.g. 2049).
+	   if(d2 == 29 && e == 6)
+	      y = 19;
+	   if(d2 == 28 && e == 6 && (11 * M + 11) % 30 < 19)
+	      y = 18;
 
 	   // If x runs past 31 the date spills into April and y holds the April day. For 2024, x=31
 	   // stays in March.

@@ -52,6 +52,7 @@ namespace dk.talrenix.EFI.NAV.EFINAVController
                                 string certificatSerialNo, string certificatUID, string document64, string InternalGISUrl, string EAN, string Datastream,
                                 string BatchID, string ftpFolder, string localDownloadFolder, bool keepFiles, string ftpUsername, string ftpPassword)
         {
+            EFISendController.EFISendControllerClient sendController = null;
             try
             {
                 UTF8Encoding enc = new UTF8Encoding();
@@ -61,11 +62,12 @@ namespace dk.talrenix.EFI.NAV.EFINAVController
 
                 SaveRequestFile(doc, localDownloadFolder, keepFiles);
 
-                EFISendController.EFISendControllerClient sendController = new EFISendController.EFISendControllerClient();
+                sendController = new EFISendController.EFISendControllerClient();
                 sendController.Endpoint.Address = new EndpointAddress(sendControllerUrl);
 
                 var resultElement = sendController.SendMFFordringOpret(fileName, ftpAdress, ftpPort, certificatSerialNo, certificatUID, doc.ToString(), ftpFolder,
                                                                        localDownloadFolder, keepFiles, ftpUsername, ftpPassword);
+                sendController.Close();
                 if (resultElement != null)
                     return resultElement;
 
@@ -74,6 +76,8 @@ namespace dk.talrenix.EFI.NAV.EFINAVController
             }
             catch (Exception ex)
             {
+                if (sendController != null)
+                    sendController.Abort();
                 XElement retVal = new XElement("ErrorNAVEFIController", ex.Message);
                 return retVal;
             }
@@ -83,13 +87,15 @@ namespace dk.talrenix.EFI.NAV.EFINAVController
              string certificatSerialNo, string certificatUID, string document64, string InternalGISUrl, string EAN, string Datastream,
              string BatchID, string StatusNo, string ftpFolder, string localDownloadFolder, bool keepFiles, string ftpUsername, string ftpPassword)
         {
+            EFISendController.EFISendControllerClient sendController = null;
             try
             {
-                EFISendController.EFISendControllerClient sendController = new EFISendController.EFISendControllerClient();
+                sendController = new EFISendController.EFISendControllerClient();
                 sendController.Endpoint.Address = new EndpointAddress(sendControllerUrl);
 
                 string statusString = sendController.GetMFFordringOpretStatus(fileName, ftpAdress, ftpPort, certificatSerialNo, certificatUID,
                                                                             StatusNo, ftpFolder, localDownloadFolder, keepFiles, ftpUsername, ftpPassword);
+                sendController.Close();
 
                 XElement statusElement = XElement.Parse(statusString);
 
@@ -97,6 +103,8 @@ namespace dk.talrenix.EFI.NAV.EFINAVController
             }
             catch (Exception ex)
             {
+                if (sendController != null)
+                    sendController.Abort();
                 XElement retVal = new XElement("ErrorNAVEFIController", ex.Message);
                 return retVal;
             }

@@ -78,7 +78,7 @@ namespace dk.talrenix.EFI.NAV.EFISendController
 
         public XElement SendMFFordringOpret(string fileName, string ftpAdress, string ftpPort, string certificatSerialNo, string certificateUID, string document, string ftpFolder, string localDownloadFolder, bool keepFiles, string ftpUsername, string ftpPassword)
         {
-            string path = localDownloadFolder + "EFISendControllerLog_" + DateTime.Today.ToShortDateString() + "_" + DateTime.Now.TimeOfDay.ToString().Replace(':','.') + ".txt";
+            string path = localDownloadFolder + "EFISendControllerLog_" + DateTime.Today.ToShortDateString().Replace('/', '-') + "_" + DateTime.Now.TimeOfDay.ToString().Replace(':','.') + ".txt";
             StreamWriter w = new StreamWriter(path);
             Handler handler = new Handler(ftpAdress, ftpPort, certificatSerialNo, certificateUID, localDownloadFolder, keepFiles, ftpUsername, ftpPassword);
 
@@ -91,8 +91,7 @@ namespace dk.talrenix.EFI.NAV.EFISendController
                 }
                 else
                 {
-                    
-                    XElement val = new XElement("HANS", "");
+                    XElement val = new XElement("ErrorEFISendController", "Upload to EFI failed");
                     return val;
                 }
             }

@@ -134,6 +134,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                     string typeCheckSumLast = string.Empty;
                     string typeCheckSumErrorDescription = string.Empty;
                     bool typeKeepFile = false;
+                    string tempfileName = string.Empty;
                     
                     
                    
@@ -157,10 +158,12 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                         Guid guid = Guid.NewGuid();
                         // A GUID file name keeps concurrent runs from writing to the same
                         // temporary file.
-                        string tempfileName = tempFilePath + guid.ToString() + ".xml";
+                        tempfileName = tempFilePath + guid.ToString() + ".xml";
 
                         //Backup of the list of all generated xml's
                         List<XElement> xmlRows = new List<XElement>();
+                        // Every main line's raw output is added here, so the checksum covers all of them.
+                        MemoryStream checkSumStream = new MemoryStream();
                         
                         //Select all main lines from the datastream 
                         //Every line generates a xml and all the xml's is combined by the single xml document.
@@ -190,6 +193,8 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                                     }
                                 }
                             }
+                            byte[] lineOutput = File.ReadAllBytes(tempfileName);
+                            checkSumStream.Write(lineOutput, 0, lineOutput.Length);
 
                                 
                             FileInfo fi = new FileInfo(tempfileName);
@@ -202,10 +207,10 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                             {
                                 xFile = XElement.Load(tempfileName);
                                     
-                                // The count adds up every descendant element that has children.
-                                // For example, a root holding 3 record elements, each holding only
-                                // leaf fields, counts 3.
-                                queryTransactionDatastreamCount = queryTransactionDatastreamCount + xFile.Descendants().Where(x => x.HasElements).Count();
+                                // The count adds up the record elements under the root. For
+                                // example, a root holding 3 record elements counts 3, whatever
+                                // sub-records they hold.
+                                queryTransactionDatastreamCount = queryTransactionDatastreamCount + xFile.Elements().Count();
                                 queryTransactionDatastreamEntryNoFrom = 0;
                                 queryTransactionDatastreamEntryNoTo = 0;
                                 
@@ -233,10 +238,10 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
 
                         }
 
-                        // The checksum is taken from the raw query text before the envelope is
-                        // added. Because of this, a changed timestamp in the envelope does not
-                        // make unchanged master data look new.
-                        typeCheckSumCurrent = new HashHelper().checkMD5(tempfileName);
+                        // The checksum is taken from the raw query text of every main line before
+                        // the envelope is added. Because of this, a changed timestamp in the
+                        // envelope does not make unchanged master data look new.
+                        typeCheckSumCurrent = new HashHelper().checkMD5(checkSumStream);
                         typeCheckSumLast = datastream.LastCheckSum;
 
                         /// Delete temporary file
@@ -272,7 +277,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                         XNamespace vector = "http://www.w3.org/2001/XMLSchema-instance";
                         
 
-                        // Clearing the cache makes DateTime.Now below use the machine's current
+                        // Clearing the cache makes the times below use the machine's current
                         // time zone settings and not cached ones.
                         TimeZoneInfo.ClearCachedData();
                         if (recieverID.Equals(""))
@@ -294,7 +299,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                                 datastream.Code,
                                 new XAttribute(XNamespace.Xmlns + "xsi", vector),
                                 new XElement("BogfoeringskredsNr", datastream.AliasValue),
-                                new XElement("UdtraeksTidspunkt", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ")),//HARDCODE
+                                new XElement("UdtraeksTidspunkt", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ")),//HARDCODE
                                 new XElement("ModtagerId", p_receiverId)
                                 )
                             );
@@ -343,8 +348,8 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
 
                         OedupWebserviceProxy oedupWSProxy = new OedupWebserviceProxy(oedupSetup.OedupWebserviceUrl, oedupSetup.OedupPartnerAgreement, p_receiverId, oedupSetup.OedupUsername, oedupSetup.OedupPassword);
 
-                        // The envelope is saved to the same temporary path the checksum was taken
-                        // from, and it is deleted only after a successful upload.
+                        // The envelope is saved to the same temporary path the query output was
+                        // written to, and it is deleted after the upload (or in finally).
                         oedupWSProxy.UploadXmlToOedup(tempfileName, filename);
                         File.Delete(tempfileName);
 
@@ -366,6 +371,9 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                     }
                     finally
                     {
+                        // The temporary file is deleted also when a step of the export failed.
+                        if (File.Exists(tempfileName))
+                            File.Delete(tempfileName);
                         // The finally block logs every stream, whatever the outcome. The stream is
                         // re-read through the data context, so its Last* fields are changed on the
                         // tracked entity and saved by the single SubmitChanges at the end.
@@ -415,11 +423,10 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                                 typeName = "Nulfil";
                                 if (datastream.Type == (int)xDEADataStreamType.Stamdata)
                                 {
-                                    // This recomputes the Nulfil decision for the log
-                                    // independently of the header. It ignores the single-stream
-                                    // override, so a forced single-stream export of unchanged
-                                    // master data is still logged as Nulfil with 0 rows.
-                                    typeKeepFile = typeCheckSumCurrent.Equals(typeCheckSumLast);
+                                    // This recomputes the Nulfil decision for the log with the
+                                    // header's single-stream override, so a forced single-stream
+                                    // export of unchanged master data is logged with its rows.
+                                    typeKeepFile = typeCheckSumCurrent.Equals(typeCheckSumLast) && p_datastreamCode.Equals("");
 
                                     typeName = "Stamdata";
                                     logEntry.DataStream = datastream.Code;
@@ -447,7 +454,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                                     // This check uses <= 0, while the header decision uses == 0.
                                     // Both are true for the same counts, because the count never
                                     // goes negative.
-                                    typeKeepFile = queryTransactionDatastreamCount <= 0;
+                                    typeKeepFile = queryTransactionDatastreamCount <= 0 && p_datastreamCode.Equals("");
                                     typeName = "Transaktionsdata";
                                     logEntry.DataStream = datastream.Code;
                                     logEntry.ExportDate = DateTime.Now.Date;
@@ -592,6 +599,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                     string typeCheckSumLast = string.Empty;
                     string typeCheckSumErrorDescription = string.Empty;
                     bool typeKeepFile = false;
+                    string tempfileName = string.Empty;
 
 
 
@@ -610,10 +618,12 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
 
                         string tempFilePath = Path.GetTempPath();
                         Guid guid = Guid.NewGuid();
-                        string tempfileName = tempFilePath + guid.ToString() + ".xml";
+                        tempfileName = tempFilePath + guid.ToString() + ".xml";
 
                         //Backup of the list of all generated xml's
                         List<XElement> xmlRows = new List<XElement>();
+                        // Every main line's raw output is added here, so the checksum covers all of them.
+                        MemoryStream checkSumStream = new MemoryStream();
 
                         //Select all main lines from the datastream 
                         //Every line generates a xml and all the xml's is combined by the single xml document.
@@ -639,6 +649,8 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                                     }
                                 }
                             }
+                            byte[] lineOutput = File.ReadAllBytes(tempfileName);
+                            checkSumStream.Write(lineOutput, 0, lineOutput.Length);
 
                                 
                             FileInfo fi = new FileInfo(tempfileName);
@@ -649,7 +661,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                             {
                                 xFile = XElement.Load(tempfileName);
                                     
-                                queryTransactionDatastreamCount = queryTransactionDatastreamCount + xFile.Descendants().Where(x => x.HasElements).Count();
+                                queryTransactionDatastreamCount = queryTransactionDatastreamCount + xFile.Elements().Count();
                                 queryTransactionDatastreamEntryNoFrom = 0;
                                 queryTransactionDatastreamEntryNoTo = 0;
 
@@ -673,7 +685,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
 
                         }
 
-                        typeCheckSumCurrent = new HashHelper().checkMD5(tempfileName);
+                        typeCheckSumCurrent = new HashHelper().checkMD5(checkSumStream);
                         typeCheckSumLast = datastream.LastCheckSum;
 
                         /// Delete temporary file
@@ -693,16 +705,32 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                                 datastream.Code,
                                 new XAttribute(XNamespace.Xmlns + "xsi", vector),
                                 new XElement("BogfoeringskredsNr", datastream.AliasValue),
-                                new XElement("UdtraeksTidspunkt", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ")),//HARDCODE
+                                new XElement("UdtraeksTidspunkt", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ")),//HARDCODE
                                 new XElement("ModtagerId", datastream.AliasType + ":" + datastream.AliasValue)
                                 )
                             );
 
 
+                        // Invoke2 runs as job type 0, so the Nulfil decision has no single-stream
+                        // override.
+                        if (datastream.Type == (int)xDEADataStreamType.Stamdata)
+                        {
+                            typeName = "Stamdata";
+                            typeKeepFile = typeCheckSumCurrent.Equals(typeCheckSumLast);
+                        }
+
+                        if (datastream.Type == (int)xDEADataStreamType.Transaktionsdata)
+                        {
+                            typeName = "Transaktionsdata";
+                            typeKeepFile = queryTransactionDatastreamCount == 0;
+                        }
+
+                        if (typeKeepFile)
+                        {
+                            typeName = "Nulfil";
+                        }
+
                         XElement xRoot = xdoc.Root;
-                        // In Invoke2, typeName and typeKeepFile are not set before the header is
-                        // built. Filtype is therefore written empty, and DataElement is always
-                        // added.
                         xRoot.Add(new XElement("Filtype", typeName));
 
                         if (!typeKeepFile)
@@ -758,6 +786,9 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
                     }
                     finally
                     {
+                        // The temporary file is deleted also when a step of the export failed.
+                        if (File.Exists(tempfileName))
+                            File.Delete(tempfileName);
                         foreach (CISDataStream d in tblDEADataStream.Where(x => x.Code.Equals(datastream.Code)))
                         {
                             if (!typeCheckSumErrorDescription.Equals(""))

@@ -25,8 +25,9 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
     }
 
     /// <summary>
-    /// Example with col X: "A..B" gives " X BETWEEN 'A' AND 'B'", "&lt;5" gives " X &lt; '5'", "a*"
-    /// gives " X LIKE 'a%'". Quotes are doubled, but col is inserted as given.
+    /// Example with col X: "A..B" gives " X BETWEEN 'A' AND 'B'", "A.." gives " X &gt;= 'A'", "..B"
+    /// gives " X &lt;= 'B'", "&lt;5" gives " X &lt; '5'", "a*" gives " X LIKE 'a%'". Quotes are
+    /// doubled, but col is inserted as given.
     /// </summary>
     public string GetSqlString(string col)
     {
@@ -51,6 +52,8 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
           case TokenType.Literal:
             // This rewrites the token in place, so a second call quotes the value again.
             t.LiteralCurrent = "'" + t.LiteralCurrent.Replace("'", "''") + "'";
+            // A range bound is open when no literal stands on the other side of "..".
+            int index = tokenList.IndexOf(t);
 
             switch (t.LiteralPrevious)
             {
@@ -61,9 +64,9 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
               case "..":
               case "":
                 if (t.LiteralNext.Equals(".."))
-                  strResult += " " + col + " BETWEEN " + t.LiteralCurrent;
+                  strResult += " " + col + (index + 2 < tokenList.Count && tokenList[index + 2].Type == TokenType.Literal ? " BETWEEN " : " >= ") + t.LiteralCurrent;
                 else if (t.LiteralPrevious.Equals(".."))
-                  strResult += " AND " + t.LiteralCurrent;
+                  strResult += (index >= 2 && tokenList[index - 2].Type == TokenType.Literal ? " AND " : " " + col + " <= ") + t.LiteralCurrent;
                 else
                 {
                   // Tested after quoting, so the only possible '*' and '?' are user ones.
@@ -154,7 +157,10 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
             tokenStringList.Add(foundLiteral);
             foundLiteral = string.Empty;
           }
-          tokenStringList.Add(keyword);
+          // "@" (ignore case) is consumed without a token of its own, so the value after it keeps
+          // its condition; the comparison follows the column's collation.
+          if (keyword != "@")
+            tokenStringList.Add(keyword);
           remainingText = remainingText.Substring(keyword.Length);
           matched = true;
           break;

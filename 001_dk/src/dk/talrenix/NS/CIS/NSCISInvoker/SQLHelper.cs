@@ -37,8 +37,14 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
       // False keeps CLR types (string, int, DateTime) in the table rather than SqlTypes.
       da.ReturnProviderSpecificTypes = returnAsSql;
 
-      da.Fill(dt);
-      conn.Close();
+      try
+      {
+        da.Fill(dt);
+      }
+      finally
+      {
+        conn.Close();
+      }
       da = null;
       cmd = null;
       conn = null;

@@ -10,7 +10,7 @@ namespace dk.talrenix.NS.CIS.NSCISInvoker
   {
     public Token(string type, string literalPre, string literalCurr, string literalNext)
     {
-      // Anything not listed below, including "@", stays Literal.
+      // Anything not listed below stays Literal.
       this.Type = TokenType.Literal;
       switch (type)
       {

@@ -250,6 +250,8 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
                   string p_htmlToPdfProgramPath)
         {
             XElement result = new XElement("Result");
+            // The PDF of a document sent before with archiving stays in the archive after the preview.
+            bool archived = System.IO.File.Exists(p_folderArchive + "\\" + p_documentId + ".pdf");
 
             try
             {
@@ -315,7 +317,7 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
             }
             finally
             {
-                DeleteTempFiles(p_documentId, p_folderTemporary, p_keepFiles, false, p_folderArchive);
+                DeleteTempFiles(p_documentId, p_folderTemporary, p_keepFiles, archived, p_folderArchive);
             }
 
             return result;
@@ -534,11 +536,15 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
                     streamReader.Close();
                     stream.Close();
 
-                    XDocument xmlResult = XDocument.Parse(messageText);
-                    XNamespace ns = "urn:oio:dkal:1.0.0";
-                    XElement xRoot = xmlResult.Root;
-                    statusKode = xRoot.Element(ns + "FejlKode").Value;
-                    statusTekst = xRoot.Element(ns + "FejlTekst").Value;
+                    try
+                    {
+                        XDocument xmlResult = XDocument.Parse(messageText);
+                        XNamespace ns = "urn:oio:dkal:1.0.0";
+                        XElement xRoot = xmlResult.Root;
+                        statusKode = xRoot.Element(ns + "FejlKode").Value;
+                        statusTekst = xRoot.Element(ns + "FejlTekst").Value;
+                    }
+                    catch (Exception) { statusTekst = messageText; }
                 }
 
                 // Return Values
@@ -604,7 +610,7 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
                 traceIt += p_AttachmentName + @"\";
 
                 // Save data
-                string[] seperator1 = { @"\" };
+                string[] seperator1 = { @"\", "/" };
                 string[] fileList = p_AttachmentName.Split(seperator1, StringSplitOptions.RemoveEmptyEntries);
                 string fileName = fileList.Last();
 
@@ -764,6 +770,7 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
                 proc.StartInfo.CreateNoWindow = false;
                 proc.Start();
                 proc.WaitForExit();
+                proc.Close();
 
                 toPdfFilePath = pdfFilePath;
             }
@@ -779,7 +786,7 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
             string method = "TransformXmlDocument";
             string traceIt = method + ": ";
 
-            string p_xsltFileName = System.Web.HttpRuntime.AppDomainAppPath + "/xslt/" + p_stylesheetName;
+            string p_xsltFileName = System.Web.HttpRuntime.AppDomainAppPath + "/xslt/" + Path.GetFileName(p_stylesheetName.Replace('\\', '/'));
 
             try
             {

@@ -154,12 +154,19 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
                     // Clean up the streams.
                     reader.Close();
                     dataStream.Close();
-                    XNamespace l_Ns0 = "urn:oio:dkal:1.0.0";
-                    XDocument l_ResultXml = XDocument.Parse(l_Message);
-                    XElement l_XElement_dkal = l_ResultXml.Root;
-                    string l_FejlKode = l_XElement_dkal.Element(l_Ns0 + "FejlKode").Value;
-                    string l_FejlTekst = l_XElement_dkal.Element(l_Ns0 + "FejlTekst").Value;
-                    l_Result = l_FejlKode + " - " + l_FejlTekst;
+                    try
+                    {
+                        XNamespace l_Ns0 = "urn:oio:dkal:1.0.0";
+                        XDocument l_ResultXml = XDocument.Parse(l_Message);
+                        XElement l_XElement_dkal = l_ResultXml.Root;
+                        string l_FejlKode = l_XElement_dkal.Element(l_Ns0 + "FejlKode").Value;
+                        string l_FejlTekst = l_XElement_dkal.Element(l_Ns0 + "FejlTekst").Value;
+                        l_Result = l_FejlKode + " - " + l_FejlTekst;
+                    }
+                    catch (Exception)
+                    {
+                        l_Result = webEx.Message + " :::: " + l_Message;
+                    }
                 }
                 else
                 {

@@ -95,7 +95,7 @@ namespace dk.talrenix.NS.DigitalMail.DigitalMailInvoker
             l_DataStream.Write(l_Bytes, 0, l_Bytes.Length);
             l_DataStream.Close();
 
-            l_HttpWebRequest.GetResponse();
+            l_HttpWebRequest.GetResponse().Close();
 
             return result;
         }
